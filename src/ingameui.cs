@@ -35,8 +35,7 @@ public class ingameui : Control
     public override void _Process(float delta)
 	{
 
-		Node global =  GetNode("/root/Global");
-		havewon = (bool)global.Get("have_won");
+		havewon = (bool)GetNode("/root/Global").Get("have_won");
 
 
 
@@ -50,8 +49,7 @@ public class ingameui : Control
 
 		
 		// Rounded to whole seconds, so 9.6 seconds left shows as 10.
-		string n = Mathf.Round(timer.TimeLeft).ToString();
-		timetext.Text = n;
+		timetext.Text = Mathf.Round(timer.TimeLeft).ToString();
 		
 
 		if (!GetTree().Paused)
@@ -75,8 +73,7 @@ public class ingameui : Control
 		if(!havewon)
 		{
 			GetTree().Paused = true;
-			Node LoseMessage = losescene.Instance();
-			AddChild(LoseMessage);
+			AddChild(losescene.Instance());
 		}
 	}
 
