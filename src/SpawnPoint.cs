@@ -7,7 +7,7 @@ public class SpawnPoint : Node2D
 
 	private bool can = false;
 
-	private RigidBody2D i;
+	private RigidBody2D car;
 
 	
 
@@ -25,16 +25,16 @@ public class SpawnPoint : Node2D
 		}
 
 		
-		PackedScene carGo = (PackedScene)GetNode("/root/Global").Get("car");
+		PackedScene carScene = (PackedScene)GetNode("/root/Global").Get("car");
 		
-		i = (RigidBody2D)(carGo.Instance());
-		GD.Print(i.Name);
+		car = (RigidBody2D)carScene.Instance();
+		GD.Print(car.Name);
 
-		GetTree().Root.AddChild(i);
+		GetTree().Root.AddChild(car);
 		// Position and rotation are set after AddChild, so the car starts at this point's global
 		// transform.
-		i.Position = GlobalPosition;
-		i.Rotation = GlobalRotation;
+		car.Position = GlobalPosition;
+		car.Rotation = GlobalRotation;
 		
 	}
 
