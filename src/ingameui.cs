@@ -22,7 +22,7 @@ public class ingameui : Control
 	private bool havewon;
 	
 
-    public override void _Ready()
+	public override void _Ready()
 	{
 		sound_time = (AudioStreamPlayer)GetNode("Time_running_out");
 		button = (TextureButton)GetNode("pausebutton");
@@ -32,7 +32,7 @@ public class ingameui : Control
 		timer.Start();
 	}
 
-    public override void _Process(float delta)
+	public override void _Process(float delta)
 	{
 
 		havewon = (bool)GetNode("/root/Global").Get("have_won");
