@@ -15,7 +15,7 @@ public class SpawnPoint : Node2D
 	{
 		GetNode("/root/Global").Set("next_level",nextlevel);
 
-		Node other = GetTree().Root.FindNode("car",true);
+		Node other = GetTree().Root.FindNode("car",true,false);
 		
 		if(other !=null)
 		{

@@ -56,8 +56,8 @@ public class Node : Object
 	public void AddChild(Node child) => Children.Add(child);
 	public void Free() => GetTree().Root.Children.Remove(this);
 	public SceneTree GetTree() => SceneTree.Current;
-	public Node GetNode(string path) => (path[0] == '/' ? GetTree().Root : this).FindNode(path.Split('/')[^1], false);
-	public Node FindNode(string name, bool recursive) => Children.ConvertAll(c => c.Name == name ? c : recursive ? c.FindNode(name, true) : null).Find(n => n != null);
+	public Node GetNode(string path) => (path[0] == '/' ? GetTree().Root : this).FindNode(path.Split('/')[^1], false, false);
+	public Node FindNode(string name, bool recursive, bool owned = true) => owned ? null : Children.ConvertAll(c => c.Name == name ? c : recursive ? c.FindNode(name, true, false) : null).Find(n => n != null);
 }
 
 public class PackedScene(Func<Node> make)
